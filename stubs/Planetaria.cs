@@ -1,4 +1,4 @@
-// A plain stand-in for the Planetaria library: only the members that Bird calls.
+// A plain stand-in for the Planetaria library.
 using UnityEngine;
 
 namespace Planetaria

@@ -1,4 +1,4 @@
-// A plain stand-in for Unity's engine, with only the members that are called.
+// A plain stand-in for Unity's engine.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -56,7 +56,7 @@ namespace UnityEngine
 
     public class Object
     {
-        static readonly List<Object> made = new();
+        protected static readonly List<Object> made = new();
 
         public Object() => made.Add(this);
 
@@ -76,6 +76,7 @@ namespace UnityEngine
     {
         public GameObject gameObject;
         public Transform transform => gameObject.transform;
+        public T GetComponent<T>() where T : Component => (T)made.Find(found => found is T component && component.gameObject == gameObject);
 
         public void SendMessage(string methodName) => GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
     }
@@ -84,7 +85,6 @@ namespace UnityEngine
     {
     }
 
-    // Turns in local space, in degrees; a parent's turn doesn't reach its children.
     public class Transform : Component
     {
         public Transform parent;

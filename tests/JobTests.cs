@@ -26,7 +26,7 @@ public class JobTests
         spinner.spin = true;
         Time.deltaTime = 1.5f;
         spinner.SendMessage("Update");
-        Assert.Equal(0.259, spinner.transform.forward.x, 3); // direction eased to 1: 15° about up
+        Assert.Equal(0.259, spinner.transform.forward.x, 3);
         spinner.clockwise = false;
         spinner.spinParent = true;
         spinner.transform.parent = new GameObject().transform;
@@ -37,6 +37,7 @@ public class JobTests
     [Fact]
     public void BirdTakesKeyboardAndIsPushedTowardThePlayer()
     {
+        new GameObject().AddComponent<Bird>().gameObject.AddComponent<PlanetariaRigidbody>().transform.Rotate(Vector3.up, 90);
         Bird bird = new GameObject().AddComponent<Bird>();
         PlanetariaRigidbody body = bird.gameObject.AddComponent<PlanetariaRigidbody>();
         PlanetariaActuator player = new GameObject().AddComponent<PlanetariaActuator>();

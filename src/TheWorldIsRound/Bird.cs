@@ -12,10 +12,10 @@ namespace TheWorldIsRound
         // Start is called before the first frame update
         void Start()
         {
-            main_character = FindObjectOfType<Bird>().gameObject.transform;
+            main_character = transform;
 
             main_controller = FindObjectOfType<PlanetariaActuator>().gameObject.internal_game_object.transform;
-            planetaria_rigidbody = FindObjectOfType<PlanetariaRigidbody>();
+            planetaria_rigidbody = GetComponent<PlanetariaRigidbody>();
             // Forces keyboard input on the actuator.
             FindObjectOfType<PlanetariaActuator>().input_device_type = PlanetariaActuator.InputDevice.Keyboard;
         }
